@@ -1,6 +1,9 @@
 using UnityEngine;
 
 public partial class Audio : MonoBehaviour {
+    public KeyCode VoiceKey;
+    public AudioSource ROBO;
+    public AudioClip Voice;
 
 	// Update is called once per frame
 	void Update () {

@@ -2,6 +2,10 @@ using UnityEngine;
 
 public partial class ClickScientist : MonoBehaviour
 {
+    public Texture2D DgonWallisTex, FerdinandTex, LegandrTex, IoganTex, LeonardTex, ArchimedTex, ChenTex, RimanTex, DgonsTex, DgordgTex;
+    public bool MouseClick;
+    public int NumberClick;
+
     public Texture2D[] all_Biographis = new Texture2D[10];
 
     // Use this for initialization

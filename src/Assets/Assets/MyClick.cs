@@ -3,6 +3,8 @@ using UnityEngine;
 
 public partial class MyClick : MonoBehaviour
 {
+    public GameObject Player;
+    public bool DgonWallis, Ferdinand, Legandr, Iogan, Leonard, Archimed, Chen, Riman, Dgons, Dgordg;
 
     private void OnMouseDown()
     {

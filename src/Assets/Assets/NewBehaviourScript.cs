@@ -2,6 +2,8 @@ using UnityEngine;
 
 public partial class NewBehaviourScript : MonoBehaviour
 {
+    public MovieTexture movTexture;
+
     // Use this for initialization
     void Start()
     {

@@ -2,6 +2,11 @@ using UnityEngine;
 
 public partial class Pause : MonoBehaviour
 {
+    public bool PauseClick;
+    bool DounEscape;
+    public Texture2D PauseTexture;
+    public string Text;
+
     void Update()
     {
         if (Input.GetKey(KeyCode.Escape))

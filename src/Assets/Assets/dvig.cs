@@ -1,6 +1,8 @@
 using UnityEngine;
 
 public partial class dvig : MonoBehaviour {
+    public GameObject Capsule;
+    public float speed = 10.0f;
 
 	// Use this for initialization
 	void Start () {
