@@ -1,4 +1,4 @@
-// Stand-ins for the Standard Assets' first-person controller scripts: the museum's scripts only switch them on and off.
+// Stand-ins for the Standard Assets' MouseLook and CharacterMotor: the scripts only switch them on and off.
 using UnityEngine;
 
 public class MouseLook : MonoBehaviour

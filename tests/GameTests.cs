@@ -63,8 +63,8 @@ public class GameTests
     [Fact]
     public void PortraitShowsBiographyUntilEscape()
     {
-        (string[] events, string[] frames) = Run("click Riman\nclick Chen\nEscape\n\n");
-        Assert.Equal(new[] { "Film plays", "GUI draws RimanTex at (205, 103, 400, 400)", "GUI draws ChenTex at (205, 103, 400, 400)" }, events);
-        Assert.Equal(new[] { "False", "False", "True", "True" }, frames.Select(f => f.Split(' ').Last()));
+        (string[] events, string[] frames) = Run("click Riman\n\nclick Chen\nEscape\n\n");
+        Assert.Equal(new[] { "Film plays", "GUI draws RimanTex at (205, 103, 400, 400)", "GUI draws RimanTex at (205, 103, 400, 400)", "GUI draws ChenTex at (205, 103, 400, 400)" }, events);
+        Assert.Equal(new[] { "False", "False", "False", "True", "True" }, frames.Select(f => f.Split(' ').Last()));
     }
 }
