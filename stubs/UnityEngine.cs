@@ -52,7 +52,6 @@ public class MonoBehaviour : Component
 
     void Send(string message) => GetType().GetMethod(message, BindingFlags.Instance | BindingFlags.NonPublic)?.Invoke(this, null);
 
-    // One frame of the player loop.
     public static void Frame(GameObject clicked)
     {
         List<MonoBehaviour> scripts = GameObject.all.SelectMany(o => o.components).OfType<MonoBehaviour>().ToList();
@@ -68,15 +67,14 @@ public class MonoBehaviour : Component
                 script.Send(message);
             }
         }
+        Input.last = Input.held;
     }
 }
 
-public struct Vector3
+public struct Vector3(float x, float y, float z)
 {
     public static Vector3 up = new(0, 1, 0), down = new(0, -1, 0);
-    public float x, y, z;
-
-    public Vector3(float x, float y, float z) => (this.x, this.y, this.z) = (x, y, z);
+    public float x = x, y = y, z = z;
 
     public static Vector3 operator +(Vector3 a, Vector3 b) => new(a.x + b.x, a.y + b.y, a.z + b.z);
     public static Vector3 operator -(Vector3 a, Vector3 b) => a + b * -1;
@@ -95,11 +93,9 @@ public class Transform : Component
     public void Rotate(Vector3 axis, float angle) => Rotate(axis * angle);
 }
 
-public struct Rect
+public struct Rect(float x, float y, float width, float height)
 {
-    public float x, y, width, height;
-
-    public Rect(float x, float y, float width, float height) => (this.x, this.y, this.width, this.height) = (x, y, width, height);
+    public float x = x, y = y, width = width, height = height;
 
     public override string ToString() => $"({x:F0}, {y:F0}, {width:F0}, {height:F0})";
 }
@@ -111,9 +107,10 @@ public static class Time
 
 public static class Input
 {
-    public static HashSet<KeyCode> held = new();
+    public static HashSet<KeyCode> held = new(), last = new();
 
     public static bool GetKey(KeyCode key) => held.Contains(key);
+    public static bool GetKeyDown(KeyCode key) => GetKey(key) && !last.Contains(key);
 }
 
 public static class Screen

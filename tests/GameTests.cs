@@ -39,9 +39,9 @@ public class GameTests
     }
 
     [Fact]
-    public void RobotSpeaksWhileVoiceKeyHeld()
+    public void RobotSpeaksOncePerVoiceKeyPress()
     {
-        Assert.Equal(new[] { "Film plays", "ROBO plays Voice" }, Run("V\nW\n\n").events);
+        Assert.Equal(new[] { "Film plays", "ROBO plays Voice", "ROBO plays Voice" }, Run("V\nV\n\nV\n").events);
     }
 
     [Fact]

@@ -7,7 +7,7 @@ public partial class Audio : MonoBehaviour {
 
 	// Update is called once per frame
 	void Update () {
-        if (Input.GetKey(VoiceKey))
+        if (Input.GetKeyDown(VoiceKey))
         {
 
             ROBO.clip = Voice;
