@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class Audio : MonoBehaviour {
+public class Audio : MonoBehaviour {
     public KeyCode VoiceKey;
     public AudioSource ROBO;
     public AudioClip Voice;

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class ClickScientist : MonoBehaviour
+public class ClickScientist : MonoBehaviour
 {
     public Texture2D DgonWallisTex, FerdinandTex, LegandrTex, IoganTex, LeonardTex, ArchimedTex, ChenTex, RimanTex, DgonsTex, DgordgTex;
     public bool MouseClick;

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 
-public partial class MyClick : MonoBehaviour
+public class MyClick : MonoBehaviour
 {
     public GameObject Player;
     public bool DgonWallis, Ferdinand, Legandr, Iogan, Leonard, Archimed, Chen, Riman, Dgons, Dgordg;

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class NewBehaviourScript : MonoBehaviour
+public class NewBehaviourScript : MonoBehaviour
 {
     public MovieTexture movTexture;
 

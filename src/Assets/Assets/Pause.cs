@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class Pause : MonoBehaviour
+public class Pause : MonoBehaviour
 {
     public bool PauseClick;
     bool DounEscape;

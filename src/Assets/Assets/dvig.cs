@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class dvig : MonoBehaviour {
+public class dvig : MonoBehaviour {
     public GameObject Capsule;
     public float speed = 10.0f;
 
