@@ -5,6 +5,7 @@ using UnityEngine;
 
 GameObject.all.Clear();
 Application.quit = false;
+Input.last = new();
 GameObject player = new("Player");
 MouseLook look = player.AddComponent<MouseLook>();
 CharacterMotor motor = player.AddComponent<CharacterMotor>();
